@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Tworsoft.Controls
+{
+    public class TworCheckBox : CheckBox
+    {
+    }
+}
