@@ -82,12 +82,12 @@ private void button1_Click(object sender, EventArgs e)
                         if (strFile != "." && strFile != "..")
                         {
                             strPlik = strFile;
-                            // The symbol is the file name after the last backslash, extension
+                            // The symbol is the file name without its folder, extension
                             // included; with a separator present, everything from its last
                             // occurrence on is cut, so "ABC_1.jpg" with "_" gives "ABC". Without a
                             // separator, or with it at position 0, the extension stays in the
                             // symbol.
-                            string strSymbolTowaru = strFile.Substring(strFile.LastIndexOf("\\") + 1);
+                            string strSymbolTowaru = Path.GetFileName(strFile);
                             if (separator.Length > 0)
                             {
                                 int a = strSymbolTowaru.LastIndexOf(separator);
@@ -277,7 +277,7 @@ private void button3_Click(object sender, EventArgs e)
                 // The add phase sets up its own progress run sized to the number of checked rows,
                 // since the removal run above covers only distinct products.
                 Tworsoft.TworApplication.getInstance().SetProperty("MaxValue", tworGrid1.LiczbaZaznaczonych());
-                Tworsoft.TworApplication.getInstance().SetProperty("ProgresDescription", "Usuwanie zdjęć, towar: ");
+                Tworsoft.TworApplication.getInstance().SetProperty("ProgresDescription", "Dodawanie zdjęć, towar: ");
                 Tworsoft.TworApplication.getInstance().SetProperty("IsProgress", "1");
 
                 int iCurValDodaj = 0;
