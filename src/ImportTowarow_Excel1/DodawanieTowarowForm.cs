@@ -95,17 +95,20 @@ namespace ImportTowarow_Excel1
                     return;
                 }
 
-                OgraniczeniePrzeImportemFrm frm = new OgraniczeniePrzeImportemFrm();
-                frm.m_Dane = dt;
-                if (frm.ShowDialog(this) != DialogResult.OK)
-                    return;
+                using (OgraniczeniePrzeImportemFrm frm = new OgraniczeniePrzeImportemFrm())
+                {
+                    frm.m_Dane = dt;
+                    if (frm.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    dt = frm.m_Dane;
+                }
 
                 List<string> nieZnalezione = new List<string>();
                 int iLiczbaPozycji = 0;
                 InsERT.SuDokument dok = NowyDokument(cbTypDokumentu.Text);
                 try
                 {
-                    foreach (DataRow row in frm.m_Dane.Rows)
+                    foreach (DataRow row in dt.Rows)
                     {
                         string strSymbol = row["Symbol"].ToString();
                         object oIdTowaru = Sql.IdAktywnegoTowaruFromSymbol(strSymbol, _sqlConn);
@@ -142,9 +145,11 @@ namespace ImportTowarow_Excel1
 
         private void button2_Click(object sender, EventArgs e)
         {
-            ImportZdjecFrm frm = new ImportZdjecFrm();
-            frm.m_Subiekt = m_Subiekt;
-            frm.ShowDialog(this);
+            using (ImportZdjecFrm frm = new ImportZdjecFrm())
+            {
+                frm.m_Subiekt = m_Subiekt;
+                frm.ShowDialog(this);
+            }
         }
     }
 }

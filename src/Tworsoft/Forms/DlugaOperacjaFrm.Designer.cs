@@ -61,7 +61,6 @@ namespace Tworsoft.Forms
             // 
             // timer1
             // 
-            this.timer1.Enabled = true;
             this.timer1.Interval = 200;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 

@@ -17,11 +17,19 @@ namespace Tworsoft.Forms
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Timer rusza dopiero po pokazaniu okna, bo Close() przed pokazaniem nie zamyka okna.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            timer1.Start();
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             if (!_czyTrwa())
             {
-                timer1.Stop();
                 Close();
                 return;
             }
