@@ -119,6 +119,7 @@ namespace ImportTowarow_Excel1.Tests
                 {
                     ((CheckBox)Okna.Znajdz(frm, "chUsuwaj")).Checked = i != 1;
                     Okna.Kliknij(frm, "button3");
+                    Okna.OknaPostepu(o => o.Length == 0);
                     zdjecia[i] = string.Join("; ", Okna.Zapytanie(strZdjecia).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                 }
                 ((CheckBox)Okna.Znajdz(frm, "chUsuwaj")).Checked = false;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Tworsoft;
 using Tworsoft.DBUtils;
+using Tworsoft.Forms;
 
 namespace ImportTowarow_Excel1.Tests
 {
@@ -17,6 +18,13 @@ namespace ImportTowarow_Excel1.Tests
         public static Exception Blad;
         private static List<Timer> _timery = new List<Timer>();
 
+        static Okna()
+        {
+            // Wskaźnik myszy w rogu ekranu, z dala od okien: zdarzenia najechania myszą na okna
+            // różnych wątków (okno postępu) ścigają się w Mono o jeden wspólny timer.
+            Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
+        }
+
         /// <summary>
         /// Gdy otworzy się okno spełniające warunek, wykonuje w nim akcję; błąd akcji zamyka okno
         /// i jest rzucany dalej przez Sprawdz().
@@ -27,10 +35,10 @@ namespace ImportTowarow_Excel1.Tests
             _timery.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form frm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && warunek(f));
+                Form frm = OtwarteOkna().FirstOrDefault(f => f.Visible && warunek(f));
                 if (frm == null)
                     return;
-                timer.Dispose();
+                timer.Stop();
                 try
                 {
                     akcja(frm);
@@ -73,6 +81,38 @@ namespace ImportTowarow_Excel1.Tests
             Blad = null;
             if (ex != null)
                 throw new Exception("Błąd w oknie: " + ex.Message, ex);
+        }
+
+        /// <summary>
+        /// Otwarte okna; okno postępu na innym wątku może zmienić ich listę w trakcie kopiowania, wtedy kopiuje ją znowu.
+        /// </summary>
+        private static Form[] OtwarteOkna()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Czeka, aż otwarte okna postępu (każde na swoim wątku) spełnią warunek, i je zwraca.
+        /// </summary>
+        public static DlugaOperacjaFrm[] OknaPostepu(Func<DlugaOperacjaFrm[], bool> warunek)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                DlugaOperacjaFrm[] okna = OtwarteOkna().OfType<DlugaOperacjaFrm>().ToArray();
+                if (warunek(okna))
+                    return okna;
+                System.Threading.Thread.Sleep(100);
+            }
+            throw new TimeoutException("Okna postępu nie doszły do oczekiwanego stanu.");
         }
 
         public static Control Znajdz(Control okno, string strNazwa)
