@@ -131,6 +131,7 @@ private void button1_Click(object sender, EventArgs e)
             }
             catch (Exception ex)
             {
+                MessageBox.Show("Błąd przy wczytywaniu zdjęć: " + ex.Message, Text);
             }
         }
 
@@ -164,9 +165,10 @@ private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs
 
 private void DodajZdjecieTw(object oIdTowaru, string strPath)
         {
+            InsERT.Towar objTow = null;
             try
             {
-                InsERT.Towar objTow = (InsERT.Towar)m_Subiekt.TowaryManager.Wczytaj(oIdTowaru);
+                objTow = (InsERT.Towar)m_Subiekt.TowaryManager.Wczytaj(oIdTowaru);
 
                 if (File.Exists(strPath))
                 {
@@ -204,9 +206,14 @@ private void DodajZdjecieTw(object oIdTowaru, string strPath)
                 // above is always closed on that path.
                 objTow.Zapisz();
                 objTow.Zamknij();
+                objTow = null;
             }
             catch (Exception exc)
             {
+                // A failure after loading leaves the product open, so it is closed here.
+                if (objTow != null)
+                    objTow.Zamknij();
+                MessageBox.Show("Błąd przy dodawaniu zdjęcia: " + strPath + " " + exc.Message, Text);
             }
         }
 
@@ -264,6 +271,7 @@ private void button3_Click(object sender, EventArgs e)
                             }
                             catch (Exception exc)
                             {
+                                MessageBox.Show("Błąd przy usuwaniu zdjęć towaru o id " + iIdTowaru + ": " + exc.Message, Text);
                             }
                             // When loading or saving throws, Tow is still set here, so the product
                             // is closed anyway; on success it was set to null and closed once
@@ -308,6 +316,8 @@ private void button3_Click(object sender, EventArgs e)
             }
             catch (Exception exc)
             {
+                Tworsoft.TworApplication.getInstance().m_bLongOperationInProgress = false;
+                MessageBox.Show("Błąd importu zdjęć: " + exc.Message, Text);
             }
         }
 

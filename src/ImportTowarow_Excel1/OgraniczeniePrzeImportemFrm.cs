@@ -60,8 +60,11 @@ namespace ImportTowarow_Excel1
               
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Nie można przygotować danych do importu: " + ex.Message, Text);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
            
         }

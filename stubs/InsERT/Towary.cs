@@ -91,11 +91,15 @@ namespace InsERT
         internal readonly List<int> _usuniete = new List<int>();
 
         /// <summary>
-        /// Czyta plik o podanej ścieżce jako nowe zdjęcie towaru.
+        /// Czyta plik o podanej ścieżce jako nowe zdjęcie towaru; plik, który nie jest obrazem, odrzuca (ArgumentException).
         /// </summary>
         public object Dodaj(object Val)
         {
-            TwZdjecieGT zd = new TwZdjecieGT(this, 0, File.ReadAllBytes(Val.ToString()), false);
+            byte[] dane = File.ReadAllBytes(Val.ToString());
+            using (System.Drawing.Image.FromStream(new MemoryStream(dane)))
+            {
+            }
+            TwZdjecieGT zd = new TwZdjecieGT(this, 0, dane, false);
             _lista.Add(zd);
             return zd;
         }

@@ -93,13 +93,18 @@ namespace ImportTowarow_Excel1.Tests
             Assert.Equal(iPrzed, LiczbaDokumentow());
         }
 
-        [Fact]
-        public void ImportExcela_BezKolumnyIlosc_KomunikatIBrakDokumentu()
+        /// <summary>
+        /// Arkusz bez kolumny "Ilość" i arkusz z własną kolumną "Zaznacz", której okno wyboru wierszy nie może dodać.
+        /// </summary>
+        [Theory]
+        [InlineData("bez_ilosci.xlsx", "\"Ilość\"")]
+        [InlineData("zaznacz.xlsx", "Nie można przygotować danych do importu")]
+        public void ImportExcela_ZlyArkusz_KomunikatIBrakDokumentu(string strPlik, string strWKomunikacie)
         {
             long iPrzed = LiczbaDokumentow();
-            string strKomunikat = Importuj(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dane", "bez_ilosci.xlsx"), frm => frm.Close());
+            string strKomunikat = Importuj(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dane", strPlik), frm => frm.Close());
 
-            Assert.Contains("\"Ilość\"", strKomunikat);
+            Assert.Contains(strWKomunikacie, strKomunikat);
             Assert.Equal(iPrzed, LiczbaDokumentow());
         }
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -40,7 +42,8 @@ namespace ImportTowarow_Excel1.Tests
             string strFolder = Path.Combine(Path.GetTempPath(), "zdjecia_testu");
             Directory.CreateDirectory(strFolder);
             foreach (string strPlik in new[] { "KUBEK-01_1.jpg", "KUBEK-01_2.jpg", "MISKA-03_a.jpg", "WAZON-04_1.jpg", "NIEZNANY_1.jpg" })
-                File.WriteAllText(Path.Combine(strFolder, strPlik), strPlik);
+                using (Bitmap obraz = new Bitmap(1, 1))
+                    obraz.Save(Path.Combine(strFolder, strPlik), ImageFormat.Jpeg);
             Okna.Znajdz(frm, "wyborSciezki1").Text = strFolder;
             Okna.Znajdz(frm, "txtSeparator").Text = "_";
             Okna.Kliknij(frm, "button1");
@@ -130,6 +133,27 @@ namespace ImportTowarow_Excel1.Tests
             Assert.Equal("KUBEK-01 True; KUBEK-01 False; KUBEK-01 False; KUBEK-01 False; MISKA-03 True; MISKA-03 False", zdjecia[1]);
             Assert.Equal(zdjecia[0], zdjecia[2]);
             Assert.Equal(DialogResult.OK, wynik);
+        }
+
+        [Fact]
+        public void ImportujZdjecia_PlikNieBedacyObrazem_Komunikat()
+        {
+            string strFolder = Path.Combine(Path.GetTempPath(), "zdjecia_testu_tekst");
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(Path.Combine(strFolder, "KUBEK-01_opis.txt"), "opis");
+            string strKomunikat = null;
+            WOknieZdjec(frm =>
+            {
+                Okna.Znajdz(frm, "wyborSciezki1").Text = strFolder;
+                Okna.Znajdz(frm, "txtSeparator").Text = "_";
+                Okna.Kliknij(frm, "button1");
+                Okna.GdyKomunikat(t => strKomunikat = t);
+                Okna.Kliknij(frm, "button3");
+                Okna.OknaPostepu(o => o.Length == 0);
+                frm.Close();
+            });
+
+            Assert.Contains("KUBEK-01_opis.txt", strKomunikat);
         }
     }
 }
