@@ -124,7 +124,7 @@ private void button1_Click(object sender, EventArgs e)
                     {
                         // A failure on one file is logged with its path and the loop goes on, so
                         // one bad name does not stop the rest of the folder from being listed.
-                        TworLog.getInstance().SimpleWriteToLogAppend("Błąd przy dodawaniu pliku: " + strPlik + " " + exc.Message.ToString(), "DodawanieZdjecLog.txt", 0, true);
+                        TworLog.getInstance().SimpleWriteToLogAppend("Błąd przy dodawaniu pliku: " + strPlik + " " + exc.Message, "DodawanieZdjecLog.txt", 0, true);
                     }
                 }
                 tworGrid1.DataSource = dt;
@@ -183,9 +183,8 @@ private void DodajZdjecieTw(object oIdTowaru, string strPath)
                         {
                             if (dt.Rows.Count > 0)
                             {
-                                byte[] pic = null;
-                                pic = (byte[])row["zd_Zdjecie"];
-                                if (((bool)row["zd_Glowne"] == true))
+                                byte[] pic = (byte[])row["zd_Zdjecie"];
+                                if ((bool)row["zd_Glowne"] == true)
                                 {
                                     bIstniejeZdjecieGlowne = true;
                                 }

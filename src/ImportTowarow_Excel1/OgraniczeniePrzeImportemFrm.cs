@@ -24,7 +24,7 @@ namespace ImportTowarow_Excel1
             {
                 // Clone copies the schema only, so the rows are copied by hand below; the source
                 // table is left unchanged.
-                DataTable DaneZGrid = (DataTable)m_Dane.Clone();
+                DataTable DaneZGrid = m_Dane.Clone();
                 // Extra tick column; every source row starts ticked, so confirming without changes
                 // keeps all rows.
                 DaneZGrid.Columns.Add(new DataColumn("Zaznacz", Type.GetType("System.Boolean")));
@@ -77,10 +77,8 @@ namespace ImportTowarow_Excel1
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // This empty table is overwritten at once by the clone below.
-            m_Dane = new DataTable();
             DataTable DaneZGrid = (DataTable)tworGrid1.DataSource;
-            m_Dane =(DataTable) DaneZGrid.Clone();
+            m_Dane = DaneZGrid.Clone();
 
             DataRow nowyWiersz;
             foreach (DataRow d in DaneZGrid.Rows)
