@@ -11,7 +11,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[DefaultMember("Identyfikator")]
 	[Guid("0A5AAC69-C5F3-412C-A924-FAC9F4F3923E")]
-	// InsERT.IWcDokument
 	public interface IWcDokument : _Obiekt, _GTA
 	{
 		[DispId(61439)]

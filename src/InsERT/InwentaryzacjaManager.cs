@@ -6,7 +6,6 @@ namespace InsERT
 	[ComImport]
 	[TypeIdentifier]
 	[Guid("9707325D-4FAE-4EF2-8C94-B37628E38695")]
-	// InsERT.InwentaryzacjaManager
 	public interface InwentaryzacjaManager : _GTA
 	{
 		/// <summary>

@@ -12,7 +12,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[DefaultMember("Identyfikator")]
 	[Guid("B87D03F2-9801-483C-AF9E-B00C2532226E")]
-	// InsERT.SuDokument
 	public interface SuDokument : _Obiekt, _GTA
 	{
 		[DispId(61439)]

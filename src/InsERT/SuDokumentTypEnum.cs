@@ -7,7 +7,6 @@ namespace InsERT
 	/// 11, PW 12, RW 13, ZK 16, RS 4, KFZ 5, KFS 6. Keep explicit values when reordering.
 	/// </summary>
 	[TypeIdentifier("F1E91071-83CC-4766-90BA-E038B005ACE5", "InsERT.SuDokumentTypEnum")]
-	// InsERT.SuDokumentTypEnum
 	public enum SuDokumentTypEnum
 	{
 		gtaSuDokumentTypFZ = 1,

@@ -6,7 +6,6 @@ namespace InsERT
 	[ComImport]
 	[TypeIdentifier]
 	[Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB")]
-	// InsERT.SuDokumentyManager
 	public interface SuDokumentyManager : _GTA
 	{
 		/// <summary>

@@ -6,7 +6,6 @@ namespace InsERT
 	[ComImport]
 	[TypeIdentifier]
 	[Guid("330C70E2-411B-4D35-81C6-EBCA9BB49A03")]
-	// InsERT.SuPozycja
 	public interface SuPozycja : _GTA
 	{
 		/// <summary>

@@ -9,7 +9,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[DefaultMember("Element")]
 	[Guid("011AE43E-3AE7-4141-8FC9-E514AB51CDB2")]
-	// InsERT.SuPozycje
 	public interface SuPozycje : _Kolekcja, _GTA, IEnumerable
 	{
 		/// <summary>

@@ -8,7 +8,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[DefaultMember("Baza")]
 	[Guid("1AC1D192-883C-4B55-9EF3-19DE0DE3FC68")]
-	// InsERT.Subiekt
 	public interface Subiekt : Aplikacja, _GTA
 	{
 		/// <summary>

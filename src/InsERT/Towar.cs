@@ -8,7 +8,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[DefaultMember("Identyfikator")]
 	[Guid("C5499641-2D26-471A-9552-02888107DCB8")]
-	// InsERT.Towar
 	public interface Towar : _Obiekt, _GTA
 	{
 		// Identyfikatorem obiektu w bazie jest przekazany przy wczytywaniu

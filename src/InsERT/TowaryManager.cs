@@ -6,7 +6,6 @@ namespace InsERT
 	[ComImport]
 	[TypeIdentifier]
 	[Guid("96B9E19D-6BC9-4715-9D2A-A2D01B6458CF")]
-	// InsERT.TowaryManager
 	public interface TowaryManager : _GTA
 	{
 		/// <summary>

@@ -9,7 +9,6 @@ namespace InsERT
 	[TypeIdentifier]
 	[Guid("A12005BB-E13D-4FD2-BD05-E1A6A9B21055")]
 	[DefaultMember("Element")]
-	// InsERT.TwZdjecia
 	public interface TwZdjecia : _Kolekcja, _GTA, IEnumerable
 	{
 		/// <summary>

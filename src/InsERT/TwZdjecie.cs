@@ -6,7 +6,6 @@ namespace InsERT
 	[ComImport]
 	[TypeIdentifier]
 	[Guid("C53E19F6-6014-4FBE-86BC-341BC6096B25")]
-	// InsERT.TwZdjecie
 	public interface TwZdjecie : _GTA
 	{
 		/// <summary>

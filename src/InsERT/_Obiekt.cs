@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 namespace InsERT
 {
 	[TypeIdentifier]
-	// InsERT._Obiekt
 	public interface _Obiekt
 	{
 	}
