@@ -44,6 +44,11 @@ namespace ImportTowarow_Excel1.Tests
             foreach (string strPlik in new[] { "KUBEK-01_1.jpg", "KUBEK-01_2.jpg", "MISKA-03_a.jpg", "WAZON-04_1.jpg", "NIEZNANY_1.jpg" })
                 using (Bitmap obraz = new Bitmap(1, 1))
                     obraz.Save(Path.Combine(strFolder, strPlik), ImageFormat.Jpeg);
+            return Wczytaj(frm, strFolder);
+        }
+
+        private static TworGrid Wczytaj(ImportZdjecFrm frm, string strFolder)
+        {
             Okna.Znajdz(frm, "wyborSciezki1").Text = strFolder;
             Okna.Znajdz(frm, "txtSeparator").Text = "_";
             Okna.Kliknij(frm, "button1");
@@ -144,9 +149,7 @@ namespace ImportTowarow_Excel1.Tests
             string strKomunikat = null;
             WOknieZdjec(frm =>
             {
-                Okna.Znajdz(frm, "wyborSciezki1").Text = strFolder;
-                Okna.Znajdz(frm, "txtSeparator").Text = "_";
-                Okna.Kliknij(frm, "button1");
+                Wczytaj(frm, strFolder);
                 Okna.GdyKomunikat(t => strKomunikat = t);
                 Okna.Kliknij(frm, "button3");
                 Okna.OknaPostepu(o => o.Length == 0);
